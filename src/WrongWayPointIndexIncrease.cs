@@ -1,0 +1,67 @@
+using UnityEngine;
+
+/// <summary>
+/// Track trigger. When the player passes, it activates the next direction marker, points
+/// controlHub's respawn look-at target, then switches itself off.
+/// </summary>
+public class WrongWayPointIndexIncrease : MonoBehaviour {
+	
+	GameObject controlHub;
+	controlHub outsidecontrols;
+	int temp=0;
+	// Use this for initialization
+	void Start () {
+		// Needs a scene object named "gameScenario" that carries a controlHub. Otherwise Find
+		// returns null and this line throws.
+		controlHub=GameObject.Find("gameScenario");
+		outsidecontrols=controlHub.GetComponent<controlHub>();
+
+
+		}
+
+	// Update is called once per frame
+	void Update () {
+	
+		
+		
+		
+		}
+
+
+
+	void OnTriggerEnter(Collider other)
+		{
+		if ( other.gameObject.tag=="myplayer")
+			{
+					if(AngleFindingmy._inst)
+					{
+						// Before the last marker, it enables the marker at index_v. At the last
+						// one, it wraps index_v to 0 and enables the first marker again.
+						if(MyGamemanagermy._inst.myangelindex < AngleFindingmy.lengthOfAngleDestinations - 1)
+						{
+							AngleFindingmy._inst.AngleDestination[AngleFindingmy.index_v].SetActive(true);
+							outsidecontrols.responTolookAt=AngleFindingmy._inst.AngleDestination[MyGamemanagermy._inst.myangelindex].transform;
+						if (AngleFindingmy.index_v == AngleFindingmy.lengthOfAngleDestinations)
+							{
+								// temp is per trigger instance, not a shared lap total.
+								temp++;
+								Debug.Log ("Lap finished" + temp);
+							}
+						}
+						else
+						{
+							Debug.Log(AngleFindingmy.index_v+"This is Last Index sam");
+							AngleFindingmy.index_v = 0;
+							AngleFindingmy._inst.AngleDestination [AngleFindingmy.index_v].SetActive (true);
+						}
+						// Fires once, then stays inactive until something enables it again.
+						this.gameObject.SetActive (false);
+					}
+					else
+					{
+						Debug.Log("AngleFinding script is null");
+					}
+			}
+		}
+
+}
