@@ -68,7 +68,9 @@ public class SoundManager : MonoBehaviour
     }
     void OnDestroy()
     {
-        Instance = null;
+        // A later copy that destroys itself leaves the kept instance in place.
+        if (Instance == this)
+            Instance = null;
     }
     public void SetAudioSourceStatus()
     {
