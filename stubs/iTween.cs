@@ -32,18 +32,12 @@ public class iTween : MonoBehaviour
         return p => t.localScale = Lerp(from, to, p);
     });
 
+    // Every caller moves in the parent's space ("islocal").
     public static void MoveTo(GameObject target, Hashtable args) => Launch(target, "move", args, () =>
     {
         Transform t = target.transform;
-        bool local = args["islocal"] is bool islocal && islocal;
-        Vector3 from = local ? t.localPosition : t.position, to = Axes(args, from);
-        return p =>
-        {
-            if (local)
-                t.localPosition = Lerp(from, to, p);
-            else
-                t.position = Lerp(from, to, p);
-        };
+        Vector3 from = t.localPosition, to = Axes(args, from);
+        return p => t.localPosition = Lerp(from, to, p);
     });
 
     public static void RotateFrom(GameObject target, Hashtable args) => Launch(target, "rotate", args, () =>
@@ -58,7 +52,7 @@ public class iTween : MonoBehaviour
     {
         GUIText text = target.GetComponent<GUIText>();
         float from = text.color.a, to = Number(args, "alpha");
-        return p => text.color.a = p >= 1f ? to : from + (to - from) * p;
+        return p => text.color.a = Lerp(from, to, p);
     });
 
     // Shakes the scale around where it was and comes back there, also when a newer punch stops it.
@@ -74,7 +68,7 @@ public class iTween : MonoBehaviour
     public static void ValueTo(GameObject target, Hashtable args) => Launch(target, "value", args, () =>
     {
         float from = Number(args, "from"), to = Number(args, "to");
-        return p => target.SendMessage((string)args["onupdate"], p >= 1f ? to : from + (to - from) * p);
+        return p => target.SendMessage((string)args["onupdate"], Lerp(from, to, p));
     });
 
     static void Launch(GameObject target, string kind, Hashtable args, Func<Action<float>> begin)
@@ -101,6 +95,7 @@ public class iTween : MonoBehaviour
             apply = begin();
         }
         float time = Number(args, "time");
+        // Summed frame times fall a hair short of round numbers; within that the tween is done.
         if (elapsed < time - 1e-4f)
         {
             apply(Ease(args["easetype"] is EaseType ease ? ease : EaseType.linear, elapsed / time));
@@ -118,6 +113,8 @@ public class iTween : MonoBehaviour
             apply(1f);
         Destroy(this);
     }
+
+    static float Lerp(float from, float to, float p) => p >= 1f ? to : from + (to - from) * p;
 
     static Vector3 Lerp(Vector3 from, Vector3 to, float p) => p >= 1f ? to : from + (to - from) * p;
 

@@ -34,22 +34,23 @@ public class ScreenTests
     public void OptionsComeInOnAboutAndEachTabClosesTheOthers()
     {
         Tween_Optmy options = Screen<Tween_Optmy>();
+        float[] Tabs() => new[] { Scale(options.Panle_About), Scale(options.Panel_Credits), Scale(options.Panel_Controls) };
         options.Options_In();
         EngineHost.Run(2.2f);
         Assert.Equal(1f, Alpha(options.BG));
         Assert.Equal(-475f, X(options.Btn_Back));
         Assert.Equal(1f, Scale(options.Btn_Ctrl));
-        Assert.Equal(new[] { 1f, 0f, 0f }, new[] { Scale(options.Panle_About), Scale(options.Panel_Credits), Scale(options.Panel_Controls) });
+        Assert.Equal(new[] { 1f, 0f, 0f }, Tabs());
 
         options.Credits_In();
         EngineHost.Run(1.2f);
-        Assert.Equal(new[] { 0f, 1f, 0f }, new[] { Scale(options.Panle_About), Scale(options.Panel_Credits), Scale(options.Panel_Controls) });
+        Assert.Equal(new[] { 0f, 1f, 0f }, Tabs());
         options.Controls_In();
         EngineHost.Run(1.2f);
-        Assert.Equal(new[] { 0f, 0f, 1f }, new[] { Scale(options.Panle_About), Scale(options.Panel_Credits), Scale(options.Panel_Controls) });
+        Assert.Equal(new[] { 0f, 0f, 1f }, Tabs());
         options.Abt_In();
         EngineHost.Run(1.2f);
-        Assert.Equal(new[] { 1f, 0f, 0f }, new[] { Scale(options.Panle_About), Scale(options.Panel_Credits), Scale(options.Panel_Controls) });
+        Assert.Equal(new[] { 1f, 0f, 0f }, Tabs());
 
         options.Options_Out();
         EngineHost.Run(1.5f);

@@ -146,9 +146,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) => EngineHost.invokes.Add((this, methodName, EngineHost.now + time));
 
-        public void StartCoroutine(string methodName) => StartCoroutine((IEnumerator)EngineHost.Call(this, methodName));
-
-        public void StartCoroutine(IEnumerator routine) => EngineHost.Resume(this, routine);
+        public void StartCoroutine(string methodName) => EngineHost.Resume(this, (IEnumerator)EngineHost.Call(this, methodName));
 
         public static void print(object message) => Debug.Log(message);
     }

@@ -8,7 +8,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; }
-        public static float time => (float)EngineHost.now;
         public static float timeScale { get; set; } = 1f;
     }
 
