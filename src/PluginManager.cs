@@ -3,25 +3,11 @@ using UnityEngine;
 /// <summary>
 /// The ads and store-link plug-in, kept for the whole run. Ads are asked of the ad network.
 /// </summary>
-public class PluginManager : MonoBehaviour
+public class PluginManager : PersistentSingleton<PluginManager>
 {
-	public static PluginManager Instance { get; private set; }
 	// The publisher's store page that More games opens.
 	public string MoreGamesURL;
 	AnalyticsHandler_CaltaVo.Page reachedPage;
-
-	void Awake()
-	{
-		if (Instance == null)
-		{
-			Instance = this;
-			DontDestroyOnLoad(gameObject);
-		}
-		else
-		{
-			Destroy(gameObject);
-		}
-	}
 
 	public void MoreGames()
 	{

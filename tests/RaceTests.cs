@@ -206,10 +206,12 @@ public class RaceTests
     }
 
     [Fact]
-    public void HelpLabelsAlreadySeenHideAtOnce()
+    public void HelpLabelsSeenInOneRaceHideAtOnceInTheNext()
     {
         Race();
-        GameDataHandler.Instance.GameData.onetimeDisplay = true;
+        EngineHost.Run(5.1f);
+        Load("MenuScene");
+        Load("RaceScene");
         EngineHost.Frame();
         Assert.False(GameObject.Find("Help").GetComponent<HelpTutorial>()._acceration_txt.activeSelf);
     }
