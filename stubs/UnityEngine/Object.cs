@@ -84,8 +84,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() =>
             Subtree().Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<T>()).ToArray();
 
-        public void SendMessage(string methodName) => SendMessage(methodName, null);
-
         public void SendMessage(string methodName, object value)
         {
             object[] args = value == null ? new object[0] : new[] { value };
