@@ -1,6 +1,7 @@
 // Stand-in for the iTween tweening plug-in, written from its callers in src/: each call adds a
 // tween to the object that waits its "delay", reads its start values, runs its "time" with its
-// easing and ends exactly on the target. A tween that starts stops a running one of its kind there.
+// easing and ends exactly on the target. A tween that starts stops a running one of its kind there,
+// unless that one has the very same arguments: then it leaves it running and goes itself.
 using System;
 using System.Collections;
 using System.Linq;
@@ -90,7 +91,14 @@ public class iTween : MonoBehaviour
             if (elapsed < delay)
                 return;
             elapsed -= delay;
-            foreach (iTween other in gameObject.components.OfType<iTween>().Where(o => o != this && o.kind == kind && o.apply != null && !o.done))
+            iTween[] running = gameObject.components.OfType<iTween>().Where(o => o != this && o.kind == kind && o.apply != null && !o.done).ToArray();
+            if (running.Any(o => o.args.Count == args.Count && args.Keys.Cast<object>().All(key => o.args.ContainsKey(key) && Equals(o.args[key], args[key]))))
+            {
+                done = true;
+                Destroy(this);
+                return;
+            }
+            foreach (iTween other in running)
                 other.Stop(false);
             apply = begin();
         }

@@ -197,7 +197,7 @@ public class RaceTests
             EngineHost.Frame();
             pulse = System.Math.Max(pulse, System.Math.Abs(Scale(help._acceration_txt) - 1f));
         }
-        Assert.InRange(pulse, 0.001f, 0.2f);
+        Assert.InRange(pulse, 0.03f, 0.2f);
         Assert.True(help._break_txt.activeSelf);
         EngineHost.Run(4.1f);
         Assert.False(help._acceration_txt.activeSelf);
