@@ -36,6 +36,14 @@ public class SoundManager : MonoBehaviour
         controlHub.RespawnEvent += PlayRespawnSound;
     }
 
+    void OnDisable()
+    {
+        SceneManager.sceneLoaded -= SceneLoaded;
+        SceneManager.sceneUnloaded -= SceneUnloaded;
+        controlHub.HurtClipEvent -= PlayHurtSound;
+        controlHub.RespawnEvent -= PlayRespawnSound;
+    }
+
     void StopBG(AudioClip _clip)
     {
         if (_clip == null)

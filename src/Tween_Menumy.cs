@@ -107,6 +107,8 @@ public class Tween_Menumy : MonoBehaviour {
 	void FreeCashBnt()
 	{
 		Btn_FreeCash_social.SetActive (true);
+		// Menu_Out shrinks the button, so it grows back with the coin panel.
+		iTween.ScaleTo(Btn_FreeCash_social.gameObject, iTween.Hash("x", 1, "y", 1, "time", 1f, "delay", 0, "easetype", iTween.EaseType.easeOutElastic));
 	}
 
 

@@ -56,6 +56,7 @@ public class Tween_Themesmy : MonoBehaviour
     public void Themes_Out()
     {
         AlphaScript.AlphFade(Ttl.gameObject, 0, 0.5f, 0, iTween.EaseType.linear, true);
+        AlphaScript.AlphFade(BG_MissionSel.gameObject, 0, 0.5f, 0, iTween.EaseType.linear, true);
         iTween.ScaleTo(Ttl.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f, "delay", 0, "easetype", iTween.EaseType.easeOutBounce));
 
         iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x", -1500, "time", 0.5f, "islocal", true, "delay", 0, "easetype", iTween.EaseType.easeOutExpo));

@@ -94,8 +94,9 @@ public class Tween_Upgrademy : MonoBehaviour
 		iTween.MoveTo(Btn_Back.gameObject, iTween.Hash("x", -1500, "time", 0.5f, "islocal", true,"delay", 0, "easetype", iTween.EaseType.easeOutExpo));
 		iTween.MoveTo(Icon.gameObject, iTween.Hash("x", 1500, "time", 0.5f, "islocal", true,"delay", 0, "easetype", iTween.EaseType.easeOutExpo));
 
-		iTween.MoveTo(Panel_Upgrades.gameObject, iTween.Hash("x", -1500, "time", 1, "islocal", true,"delay", 0.2, "easetype", iTween.EaseType.easeOutExpo));
-		Panel_Upgrades.gameObject.SetActive(false);
+		// The panel is deactivated once its slide ends, since components on an inactive object do
+		// not update.
+		iTween.MoveTo(Panel_Upgrades.gameObject, iTween.Hash("x", -1500, "time", 1, "islocal", true,"delay", 0.2, "easetype", iTween.EaseType.easeOutExpo, "oncomplete", "UpgradesOut", "oncompletetarget", gameObject));
 
 		AlphaScript. AlphFade(DownBar.gameObject, 0, 0.5f, 0f, iTween.EaseType.linear, true );
 		iTween.MoveTo(DownBar.gameObject, iTween.Hash("x", -1500, "time", 0.5f, "islocal", true,"delay", 0, "easetype", iTween.EaseType.easeOutExpo));
@@ -117,6 +118,11 @@ public class Tween_Upgrademy : MonoBehaviour
 		iTween.ScaleTo(Btn_Next.gameObject, iTween.Hash("x", 0, "y", 0 , "time", 0.5f,"delay",0, "easetype", iTween.EaseType.linear));
 		iTween.ScaleTo(Panel_Coins.gameObject, iTween.Hash("x", 0, "y", 0, "time", 0.5f, "delay", 0, "easetype", iTween.EaseType.linear));
 
+		}
+
+		void UpgradesOut()
+		{
+		Panel_Upgrades.gameObject.SetActive(false);
 		}
 
 	}

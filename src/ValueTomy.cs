@@ -70,6 +70,9 @@ public class ValueTomy : MonoBehaviour
 		if (gameObject.GetComponent<AudioSource>().volume <= 0)
 			if (gameObject.GetComponent<AudioSource>() != null)
 				gameObject.GetComponent<AudioSource>().Stop();
+		// Removes one helper component once the fade ends, as TargetReached does.
+		if (gameObject.GetComponent<ValueTomy>() != null)
+			Destroy(gameObject.GetComponent<ValueTomy>());
 				
 		}
 

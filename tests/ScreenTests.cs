@@ -28,6 +28,11 @@ public class ScreenTests
         Assert.Equal(0f, Scale(menu.Ttl_1));
         Assert.Equal(0f, Scale(menu.Btn_Store));
         Assert.Equal(1f, Scale(menu.Panel_Coins));
+        Assert.Equal(0f, Scale(menu.Btn_FreeCash_social));
+
+        menu.Menu_In();
+        EngineHost.Run(4.5f);
+        Assert.Equal(1f, Scale(menu.Btn_FreeCash_social));
     }
 
     [Fact]
@@ -158,8 +163,8 @@ public class ScreenTests
         Assert.Equal(0.55f, Alpha(upgrade.BikeLock), 3);
         upgrade.Upgrade_Out();
         Assert.False(upgrade.UnlockAllBikes.activeSelf);
+        EngineHost.Run(1.3f);
         Assert.False(upgrade.Panel_Upgrades.activeSelf);
-        EngineHost.Run(1f);
         Assert.Equal(0f, Scale(upgrade.Panel_BikeDetails));
         Assert.Equal(-1500f, X(upgrade.DownBar));
     }

@@ -54,6 +54,20 @@ public class SoundTests
     }
 
     [Fact]
+    public void ACopyThatDestroysItselfNoLongerPlaysTheHubsSounds()
+    {
+        controlHub hub = Race();
+        AudioSource copySource = new GameObject("Copy", typeof(AudioSource)).GetComponent<AudioSource>();
+        SoundManager copy = copySource.gameObject.AddComponent<SoundManager>();
+        EngineHost.Set(copy, "sound_audio_source", copySource);
+        EngineHost.Set(copy, "sound_clips", new[] { new AudioClip(), new AudioClip { name = "Hurt" } });
+        EngineHost.Frame();
+        hub.RiderFell();
+        Assert.Equal("Hurt", Program.Effects().lastPlayed.name);
+        Assert.Null(copySource.lastPlayed);
+    }
+
+    [Fact]
     public void PlaySoundPastTheLastClipOrWithNoClipPlaysNothing()
     {
         Race();
