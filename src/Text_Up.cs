@@ -41,7 +41,7 @@ public class Text_Up : MonoBehaviour
 		{
 			// The screen-point position is overwritten by anchoredPosition below, so it only
 			// matters for the frame before that.
-			Clone = Instantiate(MainText,Camera.main.WorldToScreenPoint(Pos), Quaternion.identity) as GameObject;
+			Clone = Instantiate(MainText,Camera.main.WorldToScreenPoint(Pos), Quaternion.identity);
 			// Setting parent without worldPositionStays false keeps world scale, so localScale is
 			// reset to one afterwards.
 			Clone.transform.parent = GameCanvas.transform;
@@ -52,7 +52,7 @@ public class Text_Up : MonoBehaviour
 			// viewport (0.75, 0.5) gives (200, 0).
 			Vector2 proportionalPosition = new Vector2(ViewportPosition.x * GameCanvas.GetComponent<RectTransform>().sizeDelta.x - GameCanvas.GetComponent<RectTransform>().sizeDelta.x * 0.5f, ViewportPosition.y * GameCanvas.GetComponent<RectTransform>().sizeDelta.y - GameCanvas.GetComponent<RectTransform>().sizeDelta.y * 0.5f);
 
-			Clone.GetComponent<RectTransform>().anchoredPosition = new Vector2(proportionalPosition.x,proportionalPosition.y);
+			Clone.GetComponent<RectTransform>().anchoredPosition = proportionalPosition;
 			Clone.gameObject.transform.localScale = Vector3.one;
 			Clone.GetComponent<UnityEngine.UI.Text>().text = ""+String_ToShow;
 			print("Pos"+ Camera.main.WorldToViewportPoint(Pos));
@@ -74,7 +74,7 @@ public class Text_Up : MonoBehaviour
 	/// </summary>
 	public void TextUpCloneLeft(string String_ToShow, float TempValue)
 	{
-		Clone = Instantiate(MainText, Vector3.zero, Quaternion.identity) as GameObject;
+		Clone = Instantiate(MainText, Vector3.zero, Quaternion.identity);
 		Clone.transform.parent = GameCanvas.transform;
 		Clone.gameObject.SetActive(true);
 		Clone.gameObject.transform.localScale = Vector3.one;

@@ -20,11 +20,10 @@ public class ValueTomy : MonoBehaviour
 	public static void FillAmountTo(GameObject TargetObj, float Value, float FillTime, float DelayTime, iTween.EaseType EaseType)
 		{
 		
-		GameObject Rnd = TargetObj;
 		TargetObj.AddComponent<ValueTomy>();
 		// The fill always starts at 0, not at the current amount. For example, Value 0.75 with
 		// FillTime 1 goes 0 to 0.75 over one second.
-		iTween.ValueTo(Rnd.gameObject, iTween.Hash("from", 0, "to", Value, "time", FillTime, "delay", DelayTime, "easetype",EaseType, "onupdate", "ImageFillAmount", "oncomplete", "TargetReached", "oncompletetarget", Rnd.gameObject));
+		iTween.ValueTo(TargetObj.gameObject, iTween.Hash("from", 0, "to", Value, "time", FillTime, "delay", DelayTime, "easetype",EaseType, "onupdate", "ImageFillAmount", "oncomplete", "TargetReached", "oncompletetarget", TargetObj.gameObject));
 		
 		}
 	
@@ -49,10 +48,9 @@ public class ValueTomy : MonoBehaviour
 	public static void VolumeTo(GameObject TargetObj, float Value, float FillTime, float DelayTime, iTween.EaseType EaseType)
 		{
 		
-		GameObject Rnd = TargetObj;
 		TargetObj.AddComponent<ValueTomy>();
 		// The volume starts from the source's current volume.
-		iTween.ValueTo(Rnd.gameObject, iTween.Hash("from", TargetObj.gameObject.GetComponent<AudioSource>().volume, "to", Value, "time", FillTime, "delay", DelayTime, "easetype",EaseType, "onupdate", "VolumeIsTo", "oncomplete", "VolumeReached", "oncompletetarget", Rnd.gameObject));
+		iTween.ValueTo(TargetObj.gameObject, iTween.Hash("from", TargetObj.gameObject.GetComponent<AudioSource>().volume, "to", Value, "time", FillTime, "delay", DelayTime, "easetype",EaseType, "onupdate", "VolumeIsTo", "oncomplete", "VolumeReached", "oncompletetarget", TargetObj.gameObject));
 		
 		}
 
