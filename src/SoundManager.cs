@@ -124,12 +124,11 @@ public class SoundManager : MonoBehaviour
 
     void PlayHurtSound()
     {
-        // Index 1 matches SoundEnum.Hurt; the respawn index 3 matches SoundEnum.Respawn.
-        PlaySound(1);
+        PlaySound((int)SoundEnum.Hurt);
     }
     void PlayRespawnSound()
     {
-        PlaySound(3);
+        PlaySound((int)SoundEnum.Respawn);
     }
 
     public void StopBg_v()

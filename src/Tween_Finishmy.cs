@@ -25,7 +25,7 @@ public class Tween_Finishmy : MonoBehaviour
 	/// </summary>
 	public void Finishout ()
 	{
-		obj_Right.transform.localScale = new Vector3(0f, 0f, 0f);
-		obj_left.transform.localScale = new Vector3(0f, 0f, 0f);
+		obj_Right.transform.localScale = Vector3.zero;
+		obj_left.transform.localScale = Vector3.zero;
 	}
 }

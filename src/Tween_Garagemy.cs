@@ -25,7 +25,7 @@ public class Tween_Garagemy : MonoBehaviour {
 
 	public void AttributsOut ()
 	{
-		obj1.transform.localScale = new Vector3(0f, 0f, 0f);
+		obj1.transform.localScale = Vector3.zero;
     }
 
     public void showDiscountPopUp()

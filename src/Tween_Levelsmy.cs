@@ -20,6 +20,6 @@ public class Tween_Levelsmy : MonoBehaviour {
 	
 	public void levelsout ()
 	{
-		obj1.transform.localScale = new Vector3(0f, 0f, 0f);
+		obj1.transform.localScale = Vector3.zero;
 	}
 }

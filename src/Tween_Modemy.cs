@@ -45,8 +45,8 @@ public class Tween_Modemy : MonoBehaviour {
 	{
 
 
-		career.transform.localScale=new Vector3(0f,0f,0f);
-		quickerace.transform.localScale=new Vector3(0f,0f,0f);
-		timeattack.transform.localScale=new Vector3(0f,0f,0f);
+		career.transform.localScale=Vector3.zero;
+		quickerace.transform.localScale=Vector3.zero;
+		timeattack.transform.localScale=Vector3.zero;
 		}
 }

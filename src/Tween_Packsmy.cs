@@ -39,7 +39,7 @@ public class Tween_Packsmy : MonoBehaviour {
 	{
 		for(int i=0; i<Packs.Length; i++)
 		{
-			Packs[i].transform.localScale=new Vector3(0f,0f,0f);
+			Packs[i].transform.localScale=Vector3.zero;
 		}
 
 

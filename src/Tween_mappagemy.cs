@@ -23,6 +23,6 @@ public class Tween_mappagemy : MonoBehaviour {
 	
 	public void Mappageout (GameObject obj1)
 	{
-		obj1.transform.localScale = new Vector3(0f, 0f, 0f);
+		obj1.transform.localScale = Vector3.zero;
 	}
 }
