@@ -55,7 +55,7 @@ public class SoundManager : MonoBehaviour
     /// <summary>
     /// Only MenuScene plays music, using bg_clips[1]; every other scene stops it.
     /// </summary>
-    void SceneLoaded(Scene arg0, LoadSceneMode arg1)
+    void SceneLoaded(Scene scene, LoadSceneMode mode)
     {
         if (SceneManager.GetActiveScene().name == "MenuScene")
         {
@@ -70,7 +70,7 @@ public class SoundManager : MonoBehaviour
     /// <summary>
     /// Stops music on every scene unload, whichever scene it was.
     /// </summary>
-    void SceneUnloaded(Scene arg0)
+    void SceneUnloaded(Scene scene)
     {
         music_audio_source.Stop();
     }

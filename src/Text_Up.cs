@@ -35,7 +35,7 @@ public class Text_Up : MonoBehaviour
 	/// Nothing is drawn when Text_Source is null; its value is otherwise unused. Clone only holds
 	/// the latest popup.
 	/// </summary>
-	public void TextUpCloneNew(UnityEngine.UI.Text Text_Source, int String_ToShow, Vector3 Pos)
+	public void TextUpCloneNew(UnityEngine.UI.Text Text_Source, int Number_ToShow, Vector3 Pos)
 	{
 		if (Text_Source != null)
 		{
@@ -54,7 +54,7 @@ public class Text_Up : MonoBehaviour
 
 			Clone.GetComponent<RectTransform>().anchoredPosition = proportionalPosition;
 			Clone.gameObject.transform.localScale = Vector3.one;
-			Clone.GetComponent<UnityEngine.UI.Text>().text = ""+String_ToShow;
+			Clone.GetComponent<UnityEngine.UI.Text>().text = ""+Number_ToShow;
 			print("Pos"+ Camera.main.WorldToViewportPoint(Pos));
 
 			// Zero-time move flattens local z so the popup sits on the canvas plane.
@@ -69,16 +69,16 @@ public class Text_Up : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Spawns a popup at local x = TempValue on the canvas midline and sends it up and left to x
+	/// Spawns a popup at local x = PosX on the canvas midline and sends it up and left to x
 	/// -250 over one second.
 	/// </summary>
-	public void TextUpCloneLeft(string String_ToShow, float TempValue)
+	public void TextUpCloneLeft(string String_ToShow, float PosX)
 	{
 		Clone = Instantiate(MainText, Vector3.zero, Quaternion.identity);
 		Clone.transform.parent = GameCanvas.transform;
 		Clone.gameObject.SetActive(true);
 		Clone.gameObject.transform.localScale = Vector3.one;
-		Clone.gameObject.transform.localPosition = new Vector3(TempValue, 0f, 0f);
+		Clone.gameObject.transform.localPosition = new Vector3(PosX, 0f, 0f);
 		Clone.GetComponent<UnityEngine.UI.Text>().text = ""+String_ToShow;
 		AlphaScript.AlphFade(Clone.gameObject, 1f, 0.5f, 0f, iTween.EaseType.easeInQuad, true);
 		AlphaScript.AlphFade(Clone.gameObject, 0f, 0.5f, 0.5f, iTween.EaseType.easeInQuad, true);

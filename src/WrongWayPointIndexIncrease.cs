@@ -6,15 +6,15 @@ using UnityEngine;
 /// </summary>
 public class WrongWayPointIndexIncrease : MonoBehaviour {
 	
-	GameObject controlHub;
-	controlHub outsidecontrols;
-	int temp=0;
+	GameObject ctrlHub;
+	controlHub outsideControls;
+	int lapCount=0;
 	// Use this for initialization
 	void Start () {
 		// Needs a scene object named "gameScenario" that carries a controlHub. Otherwise Find
 		// returns null and this line throws.
-		controlHub=GameObject.Find("gameScenario");
-		outsidecontrols=controlHub.GetComponent<controlHub>();
+		ctrlHub=GameObject.Find("gameScenario");
+		outsideControls=ctrlHub.GetComponent<controlHub>();
 
 
 		}
@@ -40,12 +40,12 @@ public class WrongWayPointIndexIncrease : MonoBehaviour {
 						if(MyGamemanagermy._inst.myangelindex < AngleFindingmy.lengthOfAngleDestinations - 1)
 						{
 							AngleFindingmy._inst.AngleDestination[AngleFindingmy.index_v].SetActive(true);
-							outsidecontrols.responTolookAt=AngleFindingmy._inst.AngleDestination[MyGamemanagermy._inst.myangelindex].transform;
+							outsideControls.responTolookAt=AngleFindingmy._inst.AngleDestination[MyGamemanagermy._inst.myangelindex].transform;
 						if (AngleFindingmy.index_v == AngleFindingmy.lengthOfAngleDestinations)
 							{
-								// temp is per trigger instance, not a shared lap total.
-								temp++;
-								Debug.Log ("Lap finished" + temp);
+								// lapCount is per trigger instance, not a shared lap total.
+								lapCount++;
+								Debug.Log ("Lap finished" + lapCount);
 							}
 						}
 						else

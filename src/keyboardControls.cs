@@ -43,7 +43,7 @@ public class keyboardControls : MonoBehaviour {
 		if(!Input.GetKey(KeyCode.Alpha2))
 		{
 			// Forward throttle is divided by 1.112, so full forward is about 0.899. Reverse is
-			// multiplied back and stays -1. Holding 2 skips this so line 414 can set a full 1.
+			// multiplied back and stays -1. Holding 2 skips this so the branch below can set a full 1.
 			outsideControls.Vertical=Input.GetAxis ("Vertical")/1.112f;
 			if(Input.GetAxis ("Vertical")<0)
 			{
